@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using TFSW.BUD01;
-using RFIDScanner;
 using System.Management;
 
 namespace PocketReaderSetting
@@ -50,10 +49,10 @@ namespace PocketReaderSetting
 
         public ReaderSetting()
             {
-            this.UsbReadPolicy = TFSW.BUD01.ReadPolicy.Immediate;
-            this.BleReadPolicy = TFSW.BUD01.ReadPolicy.Immediate;
+            this.UsbReadPolicy = TFSW.BUD01.ReadPolicy.Once;
+            this.BleReadPolicy = TFSW.BUD01.ReadPolicy.Once;
             this.BleUseRSSI = false;
-            this.Length = TFSW.BUD01.EPCLength.Bit96;
+            this.Length = TFSW.BUD01.EPCLength.TruncatedLength96;
             this.UseBeep = false;
             this.UseVibration = false;
             this.QValue = 1;
