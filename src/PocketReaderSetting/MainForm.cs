@@ -392,7 +392,7 @@ namespace PocketReaderSetting
             this.setting.BleReadPolicy = policy;
         }
 
-        private void chkUseRSSI_CheckedChanged(object sender, EventArgs e) { this.setting.BleUseRSSI = this.chkUseRSSI.Checked; }
+        private void chkUseRSSI_CheckedChanged(object sender, EventArgs e) { if (this.cmbMode.SelectedIndex == 1) this.setting.BleUseRSSI = this.chkUseRSSI.Checked; }
 
         private void rdoEPC96_CheckedChanged(object sender, EventArgs e) { this.setting.Length = EPCLength.TruncatedLength96; }
 

@@ -180,6 +180,7 @@ namespace PocketReaderSetting.Tests
 
                 this.Field<ComboBox>("cmbMode").SelectedIndex = 1;
                 Assert.Equal(2, ble.SelectedIndex);
+                Assert.False(rssi.Checked);
             });
         }
 
