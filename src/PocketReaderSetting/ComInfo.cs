@@ -13,11 +13,11 @@ namespace PocketReaderSetting
         public ComInfo(ManagementObject obj)
         {
             Device = obj;
-            Name = (obj.GetPropertyValue("Caption")).ToString();
-            Id = (obj.GetPropertyValue("DeviceID")).ToString();
+            Name = obj.GetPropertyValue("Caption").ToString();
+            Id = obj.GetPropertyValue("DeviceID").ToString();
 
-            var o = Name.LastIndexOf("(");
-            Port = Name.Substring(o + 1, Name.Length - (o + 2));
+            var bracketIndex = Name.LastIndexOf("(");
+            Port = Name.Substring(bracketIndex + 1, Name.Length - (bracketIndex + 2));
         }
     }
 }
