@@ -63,16 +63,13 @@ namespace PocketReaderSetting
             {
             get
                 {
-                string retstr = "";
-                retstr += "usbReadPolicy:" + this.UsbReadPolicy.ToString()
+                return "usbReadPolicy:" + this.UsbReadPolicy.ToString()
                     + ", bleReadPolicy:" + this.BleReadPolicy.ToString()
                     + ", bleUseRSSI:" + this.BleUseRSSI.ToString()
                     + ", length:" + this.Length
                     + ", useBeep:" + this.UseBeep.ToString()
                     + ", useVibration:" + this.UseVibration.ToString()
                     + ", qValue;" + this.QValue;
-
-                return retstr;
                 }
             }
 
