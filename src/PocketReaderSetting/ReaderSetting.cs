@@ -9,11 +9,11 @@ namespace PocketReaderSetting
         /// <summary>
         /// USB時の読み取りポリシー
         /// </summary>
-        public TFSW.BUD01.ReadPolicy UsbReadPolicy { get; set; }
+        public ReadPolicy UsbReadPolicy { get; set; }
         /// <summary>
         /// BLE時の読み取りポリシー
         /// </summary>
-        public TFSW.BUD01.ReadPolicy BleReadPolicy { get; set; }
+        public ReadPolicy BleReadPolicy { get; set; }
 
         /// <summary>
         /// RSSI値を使用するかどうかを取得または設定します
@@ -23,7 +23,7 @@ namespace PocketReaderSetting
         /// <summary>
         /// EPCの長さ
         /// </summary>
-        public TFSW.BUD01.EPCLength Length { get;  set; }
+        public EPCLength Length { get;  set; }
 
 
         /// <summary>
@@ -49,10 +49,10 @@ namespace PocketReaderSetting
 
         public ReaderSetting()
             {
-            this.UsbReadPolicy = TFSW.BUD01.ReadPolicy.Once;
-            this.BleReadPolicy = TFSW.BUD01.ReadPolicy.Once;
+            this.UsbReadPolicy = ReadPolicy.Once;
+            this.BleReadPolicy = ReadPolicy.Once;
             this.BleUseRSSI = false;
-            this.Length = TFSW.BUD01.EPCLength.TruncatedLength96;
+            this.Length = EPCLength.TruncatedLength96;
             this.UseBeep = false;
             this.UseVibration = false;
             this.QValue = 1;
