@@ -305,9 +305,7 @@ namespace PocketReaderSetting
 
         private void btnRead_Click(object sender, EventArgs e)
         {
-            var text = this.btnRead.Text;
-
-            if (string.Equals("読取開始", text))
+            if (string.Equals("読取開始", this.btnRead.Text))
             {
                 this.scanner.DataReceivedHandler = TagDataReceived;
 
